@@ -1,0 +1,26 @@
+using System.Net.NetworkInformation;
+using System.Runtime.ExceptionServices;
+using UnityEngine;
+
+public partial class BallController : MonoBehaviour
+{
+    //game start
+    private void Start()
+    {
+        RB = GetComponent<Rigidbody2D>();
+    }
+    // the paddle will move according to the pressing keys specified in the editor
+    private void Update()
+    {
+        float x = Input.GetAxisRaw("Horizontal");
+        float y = Input.GetAxisRaw("Vertical");
+
+        // Input adds to the velocity rather than replacing it, so the bat keeps its speed with no
+        // keys held; normalizing stops diagonals from accelerating faster.
+        RB.velocity += new Vector2(x, y).normalized * speed * Time.deltaTime;
+    }
+    private void GetUp()
+    {
+
+    }
+}
