@@ -4,6 +4,8 @@ using UnityEngine;
 
 public partial class BallController : MonoBehaviour
 {
+    public float speed = 5f;
+    private Rigidbody2D RB;
     //game start
     private void Start()
     {

@@ -5,6 +5,8 @@ using UnityEngine;
 
 public partial class BallMovement : MonoBehaviour
 {
+    public float speed = 5f;
+    private Rigidbody2D RB;
     private void Start()
     {
         RB = GetComponent<Rigidbody2D>();
@@ -19,7 +21,7 @@ public partial class BallMovement : MonoBehaviour
 
         //get a random sign for each axis of the launch direction
 
-         float x = UnityEngine.Random.Range(0, -2) == 0 ? -1 : 1;
+         float x = UnityEngine.Random.Range(0, 2) == 0 ? -1 : 1;
         // Integer Range excludes its upper bound, so this gives 0 or 1 and the sign is -1 or 1
         // with equal odds; each axis gets the full speed, so the launch magnitude is speed times
         // about 1.41.

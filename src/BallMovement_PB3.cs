@@ -5,6 +5,8 @@ using UnityEngine;
 
 public partial class BallMovement_PB3 : MonoBehaviour
 {
+    public float speed = 5f;
+    private Rigidbody2D RB;
 
     private void Start()
     {
@@ -19,10 +21,8 @@ public partial class BallMovement_PB3 : MonoBehaviour
 
         //get a sign for each axis of the launch direction
 
-        float x = UnityEngine.Random.Range(0, 0) == 0 ? -1 : 1;
-        // Integer Range(0, 0) always returns 0, so both signs are always -1 and the ball always
-        // launches toward negative x and negative y.
-        float y = UnityEngine.Random.Range(0, 0) == 0 ? -1 : 1;
+        float x = UnityEngine.Random.Range(0, 2) == 0 ? -1 : 1;
+        float y = UnityEngine.Random.Range(0, 2) == 0 ? -1 : 1;
         
 // direction for the ball
 
