@@ -17,9 +17,9 @@ public partial class BallController : MonoBehaviour
         float x = Input.GetAxisRaw("Horizontal");
         float y = Input.GetAxisRaw("Vertical");
 
-        // Input adds to the velocity rather than replacing it, so the bat keeps its speed with no
-        // keys held; normalizing stops diagonals from accelerating faster.
-        RB.velocity += new Vector2(x, y).normalized * speed * Time.deltaTime;
+        // Input sets the velocity, so the bat stops with no keys held; normalizing stops
+        // diagonals from moving faster.
+        RB.velocity = new Vector2(x, y).normalized * speed;
     }
     private void GetUp()
     {

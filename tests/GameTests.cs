@@ -4,17 +4,17 @@ using Xunit;
 public class GameTests
 {
     [Fact]
-    public void PaddleAddsHeldDirectionAndKeepsItsSpeed()
+    public void PaddleMovesWhileKeysAreHeld()
     {
         var paddle = Scene.Make(typeof(BallController));
         Input.keys = "aw";
         Engine.Step(0.5f);
         Engine.Step(0.5f);
-        Input.keys = "";
-        Engine.Step(0.5f);
-        Engine.Step(0.5f);
         Assert.Equal(-5 / MathF.Sqrt(2), paddle.velocity.x, 4);
         Assert.Equal(5 / MathF.Sqrt(2), paddle.velocity.y, 4);
+        Input.keys = "";
+        Engine.Step(0.5f);
+        Assert.Equal(Vector2.zero, paddle.velocity);
     }
 
     [Theory]
