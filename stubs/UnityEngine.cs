@@ -55,7 +55,7 @@ public static class Input
     static float Held(char key) => keys.Contains(key) ? 1 : 0;
 }
 
-public static class Time { public static float deltaTime, time; }
+public static class Time { public static float time; }
 
 public static class Random
 {
@@ -70,7 +70,6 @@ public static class Engine
     // One frame of Unity's player loop: Start once, then the Invokes whose time has come, then Update.
     public static void Step(float deltaTime)
     {
-        Time.deltaTime = deltaTime;
         foreach (MonoBehaviour behaviour in behaviours)
         {
             if (!behaviour.started) { behaviour.started = true; Call(behaviour, "Start"); }
