@@ -9,7 +9,6 @@ public struct Vector2
     public Vector2(float x, float y) { this.x = x; this.y = y; }
     public static Vector2 zero => new(0, 0);
     public Vector2 normalized { get { float m = MathF.Sqrt(x * x + y * y); return m == 0 ? zero : new(x / m, y / m); } }
-    public static Vector2 operator +(Vector2 a, Vector2 b) => new(a.x + b.x, a.y + b.y);
     public static Vector2 operator *(Vector2 a, float f) => new(a.x * f, a.y * f);
 }
 
